@@ -1,0 +1,125 @@
+using BrariVan.Controller;
+using BrariVan.Models;
+using MongoDB.Bson;
+using MongoDB.Driver;
+using System;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace BrariVan.Views
+{
+    public partial class FrmSearchAvaliableRooms : Form
+    {
+        IMongoCollection<HotelBooking> HotelBookingCollection;
+        IMongoCollection<OnlineBookingRooms> OnlineBookingRoomsCollection;
+        IMongoCollection<BookConfirmRooms> BookedRoomCollection;
+        IMongoCollection<BookedRooms> RoomCollection;
+        #region Member Variable
+        private DbController db = new DbController();
+        private ObjectId HotelId;
+        private ObjectId RId;
+        private string RoomNo,RoomType;
+        private double Price, Discount;
+        #endregion
+        public FrmSearchAvaliableRooms()
+        {        
+            InitializeComponent();
+            // Read once here, while btnChoiceRoom_Click reads DbController.HotelId afresh.
+            HotelId = DbController.HotelId;  
+        }
+        private void LoadAvaliableRooms()
+        {
+            var roomCollection = db.GetConnection_OnlineBookingRooms();
+            // Lists only this hotel's rooms that are open for online booking and not yet confirmed
+            // or checked in. Booking_On is compared as the string "true", not a boolean.
+            var filter = Builders<OnlineBookingRooms>.Filter.Ne(a => a.Status, "checkin") & Builders<OnlineBookingRooms>.Filter.Ne(a => a.Status, "confirm")
+                            & Builders<OnlineBookingRooms>.Filter.Eq(a => a.Booking_On, "true") & Builders<OnlineBookingRooms>.Filter.Eq(a => a.HotelId, HotelId); ;
+            var hotelList = roomCollection.Find(filter).ToList();
+            if (hotelList != null)
+            {
+                GridPriletorHotel.DataSource = hotelList;
+                for (int i = 0; i < GridPriletorHotel.Columns.Count; i++)
+                {
+                    // Only columns 3 to 8 stay visible. The grid builds its columns from the
+                    // OnlineBookingRooms properties, so reordering that class changes which
+                    // columns show.
+                    if (i == 3 || i == 4 || i == 5 || i == 6 || i == 7 || i == 8)
+                        GridPriletorHotel.Columns[i].Visible = true;
+                    else
+                        GridPriletorHotel.Columns[i].Visible = false;
+                }
+            }
+
+        }
+        private void FrmSearchAvaliableRooms_Load(object sender, EventArgs e)
+        {
+            LoadAvaliableRooms();
+        }
+        /// <summary>
+        /// Returns TakeRoomCount from the first document found, or 0 when none exist.
+        /// </summary>
+        public int GetTakeRoomCount()
+        {
+            var ReceiptCollection = db.GetConnection_BookedRooms();
+            int takeRoom = 0;
+            var filter = "";
+            var result = ReceiptCollection.Find(filter).ToList();
+            BookedRooms bookingRoom = new BookedRooms();
+            if (result.Count > 0)
+            {
+                bookingRoom = result[0];
+                takeRoom = bookingRoom.TakeRoomCount;
+            }
+            return takeRoom;
+        }
+
+        private void btnChoiceRoom_Click(object sender, EventArgs e)
+        {
+            BookedRoomCollection = db.GetConnection_BookConfirmRooms();
+            ObjectId objectId = ObjectId.GenerateNewId();
+            var book = new BookConfirmRooms
+            {
+                _id = objectId,
+                HotelId = DbController.HotelId,
+                startdate = DbController.BookingStartDate,
+                enddate = DbController.BookingEnddate,
+                RoomId = RId,
+                RoomNo = RoomNo,
+                RoomType =RoomType ,
+                Price = Price,
+                Discount = Discount                
+            };
+
+            // The booking is inserted before the room is marked "confirm". Once marked, the room
+            // no longer passes the filter in LoadAvaliableRooms.
+            BookedRoomCollection.InsertOne(book);
+
+            OnlineBookingRoomsCollection = db.GetConnection_OnlineBookingRooms();
+            var filter = Builders<OnlineBookingRooms>.Filter.Eq(a => a.RoomId, RId);
+            var update = Builders<OnlineBookingRooms>.Update.Set(a => a.Status, "confirm");
+            OnlineBookingRoomsCollection.UpdateOne(filter, update);
+
+            RoomCollection = db.GetConnection_BookedRooms();
+            var filter2 =  "";
+            // The counter is read first and then written back one higher in a separate call.
+            var update2 = Builders<BookedRooms>.Update.Set(a => a.TakeRoomCount, GetTakeRoomCount() + 1);
+            RoomCollection.UpdateOne(filter2, update2);
+            this.Hide();
+        }
+
+        /// <summary>
+        /// The values read here are what btnChoiceRoom_Click writes. The cell names must match the
+        /// OnlineBookingRooms property names.
+        /// </summary>
+        private void GridPriletorHotel_CellEnter(object sender, DataGridViewCellEventArgs e)
+        {
+            GridPriletorHotel.CurrentRow.Selected = true;
+            int i = GridPriletorHotel.CurrentRow.Index;
+            RId = (ObjectId)GridPriletorHotel.Rows[i].Cells["RoomId"].Value;
+            RoomNo= GridPriletorHotel.Rows[i].Cells["RoomNo"].Value.ToString();
+            RoomType = GridPriletorHotel.Rows[i].Cells["RoomType"].Value.ToString();
+            Price = Convert.ToDouble(GridPriletorHotel.Rows[i].Cells["Price"].Value.ToString());
+            Discount = Convert.ToDouble(GridPriletorHotel.Rows[i].Cells["Discount"].Value.ToString());
+        }
+    }
+}
