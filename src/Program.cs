@@ -6,7 +6,7 @@ namespace BrariVan
     internal static class Program
     {
         /// <summary>
-        /// Only called when the OS major version is 6 or higher, where this user32 function exists.
+        /// Only called on Windows with an OS major version of 6 or higher, where this user32 function exists.
         /// </summary>
         [DllImport("user32.dll")]
         [return: MarshalAs(UnmanagedType.Bool)]
@@ -20,7 +20,7 @@ namespace BrariVan
         {
 
             // DPI support
-            if (Environment.OSVersion.Version.Major >= 6)
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT && Environment.OSVersion.Version.Major >= 6)
             {
                 // The process must be marked DPI aware before any window is created, so this call
                 // comes before the login form is built.

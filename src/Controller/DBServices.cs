@@ -8,7 +8,6 @@ using Newtonsoft.Json.Linq;
 using System.Threading.Tasks;
 using BrariVan.Models;
 using System.Security.Cryptography;
-using BrariVan.InventoryForms;
 
 namespace BrariVan.Controller
 {
@@ -21,7 +20,7 @@ namespace BrariVan.Controller
         public static DataTable dtable = new DataTable();
         HttpClient httpClient = new HttpClient();
 
-        public static string host = "http://203.0.113.10/";
+        public static string host = System.Configuration.ConfigurationManager.AppSettings["ApiHost"];
         public static string noitem = "uploads/data/noitem.jpg";
         // constructor
 

@@ -56,13 +56,13 @@ namespace BrariVan.Views
             LoadAvaliableRooms();
         }
         /// <summary>
-        /// Returns TakeRoomCount from the first document found, or 0 when none exist.
+        /// Returns TakeRoomCount of the selected guest's request at this hotel, or 0 when there is none.
         /// </summary>
         public int GetTakeRoomCount()
         {
             var ReceiptCollection = db.GetConnection_BookedRooms();
             int takeRoom = 0;
-            var filter = "";
+            var filter = Builders<BookedRooms>.Filter.Eq(a => a.HotelId, DbController.HotelId) & Builders<BookedRooms>.Filter.Eq(a => a.GuestLoginId, ObjectId.Parse(DbController.GuestLoginId)) & Builders<BookedRooms>.Filter.Eq(a => a.State, "booked");
             var result = ReceiptCollection.Find(filter).ToList();
             BookedRooms bookingRoom = new BookedRooms();
             if (result.Count > 0)
@@ -81,6 +81,7 @@ namespace BrariVan.Views
             {
                 _id = objectId,
                 HotelId = DbController.HotelId,
+                GuestLoginId = ObjectId.Parse(DbController.GuestLoginId),
                 startdate = DbController.BookingStartDate,
                 enddate = DbController.BookingEnddate,
                 RoomId = RId,
@@ -100,7 +101,7 @@ namespace BrariVan.Views
             OnlineBookingRoomsCollection.UpdateOne(filter, update);
 
             RoomCollection = db.GetConnection_BookedRooms();
-            var filter2 =  "";
+            var filter2 = Builders<BookedRooms>.Filter.Eq(a => a.HotelId, DbController.HotelId) & Builders<BookedRooms>.Filter.Eq(a => a.GuestLoginId, ObjectId.Parse(DbController.GuestLoginId)) & Builders<BookedRooms>.Filter.Eq(a => a.State, "booked");
             // The counter is read first and then written back one higher in a separate call.
             var update2 = Builders<BookedRooms>.Update.Set(a => a.TakeRoomCount, GetTakeRoomCount() + 1);
             RoomCollection.UpdateOne(filter2, update2);

@@ -132,7 +132,7 @@ namespace BrariVan.Views
         {
             var bookedroomCollection = db.GetConnection_BookConfirmRooms();
             var priletorCollection = db.GetConnection();
-            String filter = "";
+            var filter = Builders<BookConfirmRooms>.Filter.Eq(a => a.HotelId, DbController.HotelId) & Builders<BookConfirmRooms>.Filter.Eq(a => a.GuestLoginId, ObjectId.Parse(DbController.GuestLoginId));
             var BookedRoomList = bookedroomCollection.Find(filter).ToList();
             GridBookRooms.DataSource = BookedRoomList;
             for (int i = 0; i < GridBookRooms.Columns.Count; i++)
@@ -186,6 +186,7 @@ namespace BrariVan.Views
             // Setting Checked raises btnNotconfirmRooms_CheckedChanged, which loads the "booked"
             // list. CreateDatatables must therefore run before this line.
             RdoNotconfirmRooms.Checked = true;
+            timer1.Start();
         }
 
         private void btnNotconfirmRooms_CheckedChanged(object sender, EventArgs e)
@@ -215,12 +216,14 @@ namespace BrariVan.Views
         private void GridPriletorHotel_CellEnter(object sender, DataGridViewCellEventArgs e)
         {
             
-            // Records the selected booking and copies GuestLoginId to the static
-            // DbController.GuestLoginId before reloading the held rooms.
+            // Records the selected booking and copies GuestLoginId and its dates to DbController
+            // before reloading the held rooms.
             BookedRoomState = GridPriletorHotel.Rows[GridPriletorHotel.CurrentRow.Index].Cells["State"].Value.ToString();
             BookId = (ObjectId)GridPriletorHotel.Rows[GridPriletorHotel.CurrentRow.Index].Cells["BookId"].Value;
             GuestLoginId = (ObjectId)GridPriletorHotel.Rows[GridPriletorHotel.CurrentRow.Index].Cells["GuestLoginId"].Value;
             DbController.GuestLoginId = GuestLoginId.ToString();
+            DbController.BookingStartDate = Convert.ToDateTime(GridPriletorHotel.Rows[GridPriletorHotel.CurrentRow.Index].Cells["Start Date"].Value);
+            DbController.BookingEnddate = Convert.ToDateTime(GridPriletorHotel.Rows[GridPriletorHotel.CurrentRow.Index].Cells["End Date"].Value);
             ShowBookedRooms();
             if (GridPriletorHotel.Rows[GridPriletorHotel.CurrentRow.Index].Cells["State"].Value.ToString() == "confirm")
             {

@@ -1,5 +1,5 @@
 using BrariVan.Controller;
-using BrariVan.Models.HotelBookingModel;
+using static BrariVan.Models.HotelBookingModel;
 using MongoDB.Bson;
 using System;
 using System.Collections.Generic;

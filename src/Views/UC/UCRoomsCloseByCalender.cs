@@ -331,12 +331,14 @@ namespace BrariVan.Views.UC
             this.makeAvailableToolStripMenuItem.Name = "makeAvailableToolStripMenuItem";
             this.makeAvailableToolStripMenuItem.Size = new Size(188, 24);
             this.makeAvailableToolStripMenuItem.Text = "Make Unvailable";
+            this.makeAvailableToolStripMenuItem.Click += new EventHandler(this.btnClose_Click);
             // 
             // makeUnavailableToolStripMenuItem
             // 
             this.makeUnavailableToolStripMenuItem.Name = "makeUnavailableToolStripMenuItem";
             this.makeUnavailableToolStripMenuItem.Size = new Size(188, 24);
             this.makeUnavailableToolStripMenuItem.Text = "Make Available";
+            this.makeUnavailableToolStripMenuItem.Click += new EventHandler(this.btnOpen_Click);
             // 
             // cboYear
             // 

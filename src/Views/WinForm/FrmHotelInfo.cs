@@ -52,9 +52,9 @@ namespace BrariVan.Views.WinForm
                 {
 
                     _file1 = ofd.FileName;
-                    // Substring keeps the leading backslash, which the next line removes:
-                    // "C:\pics\lobby.jpg" gives "\lobby.jpg", then "lobby.jpg".
-                    ImageName = _file1.Substring(_file1.LastIndexOf("\\"));
+                    // Substring keeps the leading separator, which the next line removes:
+                    // "/pics/lobby.jpg" gives "/lobby.jpg", then "lobby.jpg".
+                    ImageName = _file1.Substring(_file1.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
                     ImageName = ImageName.Remove(0, 1);
 
                     // Case-sensitive. Only lowercase .png and .jpg endings are cut, from their
@@ -127,7 +127,8 @@ namespace BrariVan.Views.WinForm
                     Description = txtImageDescription.Text
                 });
                 InsertPhotos(_photostring, imgID);
-                count++;
+                // Shows the new photo, the last one.
+                Photo_place = count++;
                 DisplayPhotos();
             }
             else

@@ -1,0 +1,89 @@
+using System.Reflection;
+using System.Threading;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace BrariVan.Tests
+{
+    /// <summary>
+    /// Drives the program's forms as a user would: their own buttons and handlers, with the
+    /// message loop pumped, and modal dialogs handed to the test or, for message boxes, recorded
+    /// and closed.
+    /// </summary>
+    static class Ui
+    {
+        public static List<string> Messages = new List<string>();
+
+        public static T Get<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        public static void Set(object owner, string name, object value)
+        {
+            owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(owner, value);
+        }
+
+        public static void Call(object owner, string method, params object[] args)
+        {
+            owner.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, args);
+            Pump();
+        }
+
+        public static void Click(object owner, string button)
+        {
+            Get<Button>(owner, button).PerformClick();
+            Pump();
+        }
+
+        public static void Pump(int milliseconds = 100)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+            do
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            } while (DateTime.Now < end);
+        }
+
+        public static bool PumpUntil(Func<bool> done)
+        {
+            for (int i = 0; i < 200 && !done(); i++) Pump(50);
+            return done();
+        }
+
+        /// <summary>
+        /// Runs the action; each form that opens meanwhile goes to onForm, except message boxes,
+        /// whose text is added to Messages before they are closed.
+        /// </summary>
+        public static void WithDialogs(Action action, Action<Form> onForm = null)
+        {
+            Messages.Clear();
+            HashSet<Form> seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (!seen.Add(form)) continue;
+                    if (form.GetType().Name == "MessageBoxForm")
+                    {
+                        Messages.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
+                        form.Close();
+                    }
+                    else onForm?.Invoke(form);
+                }
+            };
+            timer.Start();
+            try { action(); Pump(); }
+            finally { timer.Stop(); timer.Dispose(); }
+        }
+
+        public static T Open<T>(T form) where T : Form
+        {
+            form.Show();
+            Pump();
+            return form;
+        }
+    }
+}
