@@ -73,7 +73,6 @@ namespace BrariVan.Views
                 });
                 SetRoomState(room.RoomId, "checkin");
             }
-            MessageBox.Show("Check In Success!");
         }
 
         private void btnCheckOut_Click(object sender, EventArgs e)
@@ -89,7 +88,6 @@ namespace BrariVan.Views
             foreach (BookConfirmRooms room in BookedRoomList)
                 SetRoomState(room.RoomId, "checkout");
             db.GetConnection_BookConfirmRooms().DeleteMany(BookedRoomFilter);
-            MessageBox.Show("Check Out Success!");
             Close();
         }
     }

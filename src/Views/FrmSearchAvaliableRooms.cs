@@ -105,7 +105,7 @@ namespace BrariVan.Views
             // The counter is read first and then written back one higher in a separate call.
             var update2 = Builders<BookedRooms>.Update.Set(a => a.TakeRoomCount, GetTakeRoomCount() + 1);
             RoomCollection.UpdateOne(filter2, update2);
-            this.Hide();
+            this.Close();
         }
 
         /// <summary>

@@ -60,6 +60,7 @@ namespace BrariVan.Views
             this.GridPriletorHotel.Enter += new System.EventHandler(this.GridPriletorHotel_Enter);
             this.GridPriletorHotel.Leave += new System.EventHandler(this.GridPriletorHotel_Leave);
             this.GridPriletorHotel.MouseEnter += new System.EventHandler(this.GridPriletorHotel_MouseEnter);
+            this.GridPriletorHotel.MouseUp += new System.Windows.Forms.MouseEventHandler(this.GridPriletorHotel_MouseEnter);
             // 
             // btnCancelRoom
             // 

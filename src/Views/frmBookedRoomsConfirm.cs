@@ -111,9 +111,8 @@ namespace BrariVan.Views
             }
             
             // Puts the selection back on the row captured in GridPriletorHotel_MouseEnter, so a
-            // reload of the booked list keeps the guest in view. EnterRow has to be a valid index
-            // in the reloaded rows.
-            if (state == "booked" && GridPriletorHotel.Rows.Count>0)
+            // reload of the booked list keeps the guest in view, while EnterRow is still a row.
+            if (state == "booked" && GridPriletorHotel.Rows.Count>EnterRow)
             {
                 GridPriletorHotel.ClearSelection();
                 GridPriletorHotel.Rows[0].Selected= false;
@@ -229,6 +228,7 @@ namespace BrariVan.Views
             {
                 GridPriletorHotel.CurrentRow.DefaultCellStyle.BackColor = Color.Green;
                 txtPay.Text = GridPriletorHotel.Rows[GridPriletorHotel.CurrentRow.Index].Cells["Pay"].Value.ToString();
+                btnCheckin.Enabled = GridBookRooms.Rows.Count > 0;
             }
             // Check-in stays off for checked-out bookings.
             if(BookedRoomState =="checkout")
@@ -332,7 +332,8 @@ namespace BrariVan.Views
         }
         int EnterRow;
         /// <summary>
-        /// Remembers the current row so loadCustomerbookedRooms can reselect it after a refresh.
+        /// Remembers the current row, when the mouse enters the grid and after a click in it, so
+        /// loadCustomerbookedRooms can reselect it after a refresh.
         /// </summary>
         private void GridPriletorHotel_MouseEnter(object sender, EventArgs e)
         {

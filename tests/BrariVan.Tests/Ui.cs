@@ -14,6 +14,12 @@ namespace BrariVan.Tests
     {
         public static List<string> Messages = new List<string>();
 
+        // An error in an event handler fails the test instead of waiting in Mono's error dialog.
+        static Ui()
+        {
+            Application.ThreadException += (s, e) => throw new Exception("event handler failed", e.Exception);
+        }
+
         public static T Get<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
@@ -65,13 +71,13 @@ namespace BrariVan.Tests
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                 {
-                    if (!seen.Add(form)) continue;
+                    if (!form.Visible || !seen.Add(form)) continue;
                     if (form.GetType().Name == "MessageBoxForm")
                     {
                         Messages.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
                         form.Close();
                     }
-                    else onForm?.Invoke(form);
+                    else if (onForm != null) form.BeginInvoke((Action)(() => onForm(form)));
                 }
             };
             timer.Start();
