@@ -60,6 +60,7 @@ namespace BrariVan.Tests
                 Assert.Equal(expected, count.Text);
             }
             frm.Close();
+            files.ForEach(File.Delete);
         }
     }
 }

@@ -60,11 +60,13 @@ namespace BrariVan.Tests
 
         /// <summary>
         /// Runs the action; each form that opens meanwhile goes to onForm, except message boxes,
-        /// whose text is added to Messages before they are closed.
+        /// whose text is added to Messages before they are closed. The dialogs are disposed after,
+        /// which the program leaves to the finalizer, where Mono fails.
         /// </summary>
         public static void WithDialogs(Action action, Action<Form> onForm = null)
         {
             Messages.Clear();
+            List<Form> dialogs = new List<Form>();
             HashSet<Form> seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, e) =>
@@ -77,12 +79,21 @@ namespace BrariVan.Tests
                         Messages.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
                         form.Close();
                     }
-                    else if (onForm != null) form.BeginInvoke((Action)(() => onForm(form)));
+                    else
+                    {
+                        dialogs.Add(form);
+                        if (onForm != null) form.BeginInvoke((Action)(() => onForm(form)));
+                    }
                 }
             };
             timer.Start();
             try { action(); Pump(); }
-            finally { timer.Stop(); timer.Dispose(); }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+                dialogs.ForEach(d => d.Dispose());
+            }
         }
 
         public static T Open<T>(T form) where T : Form
