@@ -60,8 +60,8 @@ namespace BrariVan.Tests
 
         /// <summary>
         /// Runs the action; each form that opens meanwhile goes to onForm, except message boxes,
-        /// whose text is added to Messages before they are closed. The dialogs are disposed after,
-        /// which the program leaves to the finalizer, where Mono fails.
+        /// whose text is added to Messages before they are closed. The forms handed to onForm are
+        /// disposed after, which the program leaves to the finalizer, where Mono fails.
         /// </summary>
         public static void WithDialogs(Action action, Action<Form> onForm = null)
         {
@@ -79,10 +79,10 @@ namespace BrariVan.Tests
                         Messages.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
                         form.Close();
                     }
-                    else
+                    else if (onForm != null)
                     {
                         dialogs.Add(form);
-                        if (onForm != null) form.BeginInvoke((Action)(() => onForm(form)));
+                        form.BeginInvoke((Action)(() => onForm(form)));
                     }
                 }
             };
