@@ -7,7 +7,7 @@ cd "$(dirname "$0")"
 DATA=$(realpath -m "${BRARIVAN_DATA:-.data}")
 mkdir -p "$DATA"
 if ! mariadb-admin -h127.0.0.1 -uroot ping >/dev/null 2>&1; then
-  [ -d "$DATA/mysql/mysql" ] || mariadb-install-db --user=root --datadir="$DATA/mysql" --auth-root-authentication-method=normal >/dev/null
+  [ -d "$DATA/mysql/mysql" ] || mariadb-install-db --user=root --datadir="$DATA/mysql" --auth-root-authentication-method=normal >/dev/null 2>&1
   mariadbd --user=root --datadir="$DATA/mysql" --socket="$DATA/mysqld.sock" --bind-address=127.0.0.1 --port=3306 >"$DATA/mariadb.log" 2>&1 &
   for i in $(seq 60); do mariadb-admin -h127.0.0.1 -uroot ping >/dev/null 2>&1 && break; sleep 1; done
 fi

@@ -337,7 +337,7 @@ namespace BrariVan.Views
         /// </summary>
         private void GridPriletorHotel_MouseEnter(object sender, EventArgs e)
         {
-            if (GridPriletorHotel.Rows.Count >0)
+            if (GridPriletorHotel.CurrentRow != null)
                 EnterRow= GridPriletorHotel.CurrentRow.Index;
         }
 

@@ -38,8 +38,10 @@ namespace BrariVan.Tests
 
         string RoomStatus(string roomNo) => db.GetConnection_OnlineBookingRooms().Find(a => a.RoomId == RoomIds[roomNo]).Single().Status;
 
+        // The mouse comes into the grid, then a click on the row.
         static void ClickRow(DataGridView grid, int row)
         {
+            typeof(Control).GetMethod("OnMouseEnter", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { EventArgs.Empty });
             grid.CurrentCell = grid.Rows[row].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
             typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
             Ui.Pump();
