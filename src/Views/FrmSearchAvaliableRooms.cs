@@ -56,13 +56,19 @@ namespace BrariVan.Views
             LoadAvaliableRooms();
         }
         /// <summary>
+        /// The request selected in frmBookedRoomsConfirm, still waiting for its rooms.
+        /// </summary>
+        private FilterDefinition<BookedRooms> SelectedRequest =>
+            Builders<BookedRooms>.Filter.Eq(a => a.HotelId, DbController.HotelId) & Builders<BookedRooms>.Filter.Eq(a => a.GuestLoginId, ObjectId.Parse(DbController.GuestLoginId)) & Builders<BookedRooms>.Filter.Eq(a => a.State, "booked");
+
+        /// <summary>
         /// Returns TakeRoomCount of the selected guest's request at this hotel, or 0 when there is none.
         /// </summary>
         public int GetTakeRoomCount()
         {
             var ReceiptCollection = db.GetConnection_BookedRooms();
             int takeRoom = 0;
-            var filter = Builders<BookedRooms>.Filter.Eq(a => a.HotelId, DbController.HotelId) & Builders<BookedRooms>.Filter.Eq(a => a.GuestLoginId, ObjectId.Parse(DbController.GuestLoginId)) & Builders<BookedRooms>.Filter.Eq(a => a.State, "booked");
+            var filter = SelectedRequest;
             var result = ReceiptCollection.Find(filter).ToList();
             BookedRooms bookingRoom = new BookedRooms();
             if (result.Count > 0)
@@ -101,7 +107,7 @@ namespace BrariVan.Views
             OnlineBookingRoomsCollection.UpdateOne(filter, update);
 
             RoomCollection = db.GetConnection_BookedRooms();
-            var filter2 = Builders<BookedRooms>.Filter.Eq(a => a.HotelId, DbController.HotelId) & Builders<BookedRooms>.Filter.Eq(a => a.GuestLoginId, ObjectId.Parse(DbController.GuestLoginId)) & Builders<BookedRooms>.Filter.Eq(a => a.State, "booked");
+            var filter2 = SelectedRequest;
             // The counter is read first and then written back one higher in a separate call.
             var update2 = Builders<BookedRooms>.Update.Set(a => a.TakeRoomCount, GetTakeRoomCount() + 1);
             RoomCollection.UpdateOne(filter2, update2);
