@@ -304,7 +304,6 @@ static class MongoServer
         foreach (BsonElement e in filter)
         {
             if (e.Name == "$and" && !e.Value.AsBsonArray.All(f => Matches(doc, f.AsBsonDocument))) return false;
-            else if (e.Name == "$or" && !e.Value.AsBsonArray.Any(f => Matches(doc, f.AsBsonDocument))) return false;
             else if (!e.Name.StartsWith("$") && !MatchesField(doc, e.Name, e.Value)) return false;
         }
         return true;
@@ -314,14 +313,13 @@ static class MongoServer
     {
         List<BsonValue> values = Values(doc, path).ToList();
         if (!condition.IsBsonDocument || !condition.AsBsonDocument.Names.Any(n => n.StartsWith("$")))
-            return values.Any(v => Same(v, condition)) || (condition.IsBsonNull && values.Count == 0);
+            return values.Any(v => Same(v, condition));
         foreach (BsonElement op in condition.AsBsonDocument)
         {
             bool ok = op.Name switch
             {
-                "$eq" => values.Any(v => Same(v, op.Value)) || (op.Value.IsBsonNull && values.Count == 0),
-                "$ne" => !values.Any(v => Same(v, op.Value)) && !(op.Value.IsBsonNull && values.Count == 0),
-                "$in" => op.Value.AsBsonArray.Any(c => values.Any(v => Same(v, c))),
+                "$eq" => values.Any(v => Same(v, op.Value)),
+                "$ne" => !values.Any(v => Same(v, op.Value)),
                 "$elemMatch" => doc.TryGetValue(path, out BsonValue array) && array.IsBsonArray
                     && array.AsBsonArray.Any(i => i.IsBsonDocument && Matches(i.AsBsonDocument, op.Value.AsBsonDocument)),
                 _ => throw new NotSupportedException("unsupported operator " + op.Name)
