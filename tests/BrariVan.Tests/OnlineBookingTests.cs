@@ -89,11 +89,14 @@ namespace BrariVan.Tests
             Assert.Equal(0, Stored(first).TakeRoomCount);
             Assert.Equal(new DateTime(2027, 1, 10), db.GetConnection_BookConfirmRooms().Find(a => a.GuestLoginId == second.GuestLoginId).First().startdate.ToLocalTime());
 
-            // The other request holds nothing; the refresh every 3 s keeps the selected request.
+            // The other request holds nothing; the refresh every 3 s shows a new request and keeps
+            // the selected one.
             ClickRow(requests, 0);
             Assert.Equal(0, held.Rows.Count);
             ClickRow(requests, 1);
+            Request("Ko Ko", "booked");
             Ui.Pump(3500);
+            Assert.Equal(new[] { "Aye Aye", "Mg Mg", "Ko Ko" }, Column(requests, "Guest Name"));
             Assert.Equal(1, requests.CurrentRow.Index);
             Assert.Equal(2, held.Rows.Count);
 
