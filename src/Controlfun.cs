@@ -39,10 +39,11 @@ namespace BrariVan
 
         /// <summary>
         /// Numbers the rows in their headers from startNumber + 1 and widens the header column to
-        /// fit the numbers.
+        /// fit the numbers. An empty grid is left as it is: Mono can't size a header column with no rows.
         /// </summary>
         public static void DGVRowAutoNumberAndColSetUp(DataGridView dgv, int startNumber)
         {
+            if (dgv.Rows.Count == 0) return;
             foreach (DataGridViewRow row in dgv.Rows)
             {
                 row.HeaderCell.Value = (startNumber + row.Index + 1).ToString();

@@ -9,13 +9,13 @@ namespace BrariVan.Tests
     {
         string HotelId = ObjectId.GenerateNewId().ToString();
 
-        string Booking(string hotelId, string status, int startInDays, string pin, double total, double pay)
+        string Booking(string hotelId, string status, int startInDays, string pin, double total, double pay, bool withRoom = true)
         {
             string bookId = ObjectId.GenerateNewId().ToString();
             Sql.Insert("TblBooking", new { BookId = bookId, HotelId = hotelId, Status = status, PinNo = pin, FirstName = "Guest " + pin, Email = pin + "@example.com",
                 StartDate = DateTime.Today.AddDays(startInDays), EndDate = DateTime.Today.AddDays(startInDays + 2), Days = 2, Roomcount = 1,
                 TotalAmount = total, PayAmount = pay, RemainAmount = total - pay });
-            Sql.Insert("TblBookingDetail", new { BookDetailId = ObjectId.GenerateNewId().ToString(), HotelId = hotelId, BookId = bookId, RoomId = "R" + pin,
+            if (withRoom) Sql.Insert("TblBookingDetail", new { BookDetailId = ObjectId.GenerateNewId().ToString(), HotelId = hotelId, BookId = bookId, RoomId = "R" + pin,
                 RoomName = "Room " + pin, RoomCount = 1, Status = status, StartDate = DateTime.Today.AddDays(startInDays) });
             return bookId;
         }
@@ -81,6 +81,30 @@ namespace BrariVan.Tests
             Assert.Equal(new[] { "checkout" }, Sql.Column($"select Status from TblCheckIn where BookId='{later}'"));
             Assert.Equal(new[] { $"{HotelId}|60000|20000|54000|6000" },
                 Sql.Column($"select concat(HotelId,'|',TotalAmount,'|',BookAmount,'|',HotelAmount,'|',PriletorAmount) from TblPriletorFeed where BookId='{later}'"));
+            main.Close();
+        }
+
+        [Fact]
+        public void TheDeskOpensEmptyListsAndABookingWithoutRooms()
+        {
+            DbController.HotelId = ObjectId.Parse(HotelId);
+            FrmMain main = Ui.Open(new FrmMain());
+            Ui.MouseClick(Ui.Get<Button>(main, "btnBooking"), new System.Drawing.Point(5, 5));
+            Assert.Empty(Pins(Ui.Get<DataGridView>(Ui.Get<Panel>(main, "pnlContent").Controls.OfType<UCBooking>().Single(), "GridHotelBooking")));
+
+            Booking(HotelId, "book", 1, "2000", 50000, 10000, withRoom: false);
+            Ui.MouseClick(Ui.Get<Button>(main, "btnBooking"), new System.Drawing.Point(5, 5));
+            UCBooking desk = Ui.Get<Panel>(main, "pnlContent").Controls.OfType<UCBooking>().Single();
+            var grid = Ui.Get<DataGridView>(desk, "GridHotelBooking");
+            Assert.Equal(new[] { "2000" }, Pins(grid));
+            System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(1, 0, false);
+            Ui.MouseClick(grid, new System.Drawing.Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2));
+            Assert.Equal(new[] { "50000", "10000", "40000" }, new[] { "txtTotal", "txtDeposit", "txtRemain" }.Select(t => Ui.Get<TextBox>(desk, t).Text));
+            Assert.Empty(Ui.Get<DataGridView>(desk, "GridBookingDetail").Rows);
+
+            Ui.MouseClick(Ui.Get<RadioButton>(desk, "rdoCheckIn"), new System.Drawing.Point(5, 5));
+            Assert.True(Ui.Get<RadioButton>(desk, "rdoCheckIn").Checked);
+            Assert.Empty(Pins(grid));
             main.Close();
         }
     }

@@ -42,6 +42,22 @@ namespace BrariVan.Tests
             Pump();
         }
 
+        /// <summary>
+        /// Clicks the control at a point as the mouse does: the button's messages go through the
+        /// message loop, so an error in a handler reaches Application.ThreadException as in the program.
+        /// </summary>
+        public static void MouseClick(Control control, System.Drawing.Point at)
+        {
+            Assembly forms = typeof(Control).Assembly;
+            MethodInfo post = forms.GetType("System.Windows.Forms.XplatUI").GetMethods(BindingFlags.NonPublic | BindingFlags.Static)
+                .First(m => m.Name == "PostMessage" && m.GetParameters().Length == 4);
+            Type msg = forms.GetType("System.Windows.Forms.Msg");
+            IntPtr point = (IntPtr)(at.Y << 16 | at.X);
+            post.Invoke(null, new object[] { control.Handle, Enum.ToObject(msg, 0x201), (IntPtr)1, point }); // WM_LBUTTONDOWN
+            post.Invoke(null, new object[] { control.Handle, Enum.ToObject(msg, 0x202), IntPtr.Zero, point }); // WM_LBUTTONUP
+            Pump();
+        }
+
         public static void Pump(int milliseconds = 100)
         {
             DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
