@@ -81,6 +81,9 @@ namespace BrariVan.Views
 
         private void btnChoiceRoom_Click(object sender, EventArgs e)
         {
+            // No room has been chosen in the grid.
+            if (RId == ObjectId.Empty)
+                return;
             BookedRoomCollection = db.GetConnection_BookConfirmRooms();
             ObjectId objectId = ObjectId.GenerateNewId();
             var book = new BookConfirmRooms

@@ -282,8 +282,8 @@ namespace BrariVan.Views
 
         private void btnBook_Click(object sender, EventArgs e)
         {
-            // Needs both a selected request and at least one held room.
-            if (GridPriletorHotel.Rows.Count > 0 && GridBookRooms.Rows.Count > 0)
+            // Needs a selected request, at least one held room and the amount paid.
+            if (GridPriletorHotel.Rows.Count > 0 && GridBookRooms.Rows.Count > 0 && txtPay.Text != "")
             {
                 UpdateBookRoomsState();
             }

@@ -47,10 +47,12 @@ namespace BrariVan.Tests
             Ui.Pump();
             Assert.Equal(new[] { "1000" }, Pins(grid));
 
+            // Sorted by its header, the grid no longer lists the bookings in the order they were read.
             Ui.Get<RadioButton>(desk, "rdoBooking").Checked = true;
+            grid.Sort(grid.Columns["PinNo"], System.ComponentModel.ListSortDirection.Descending);
             Ui.Get<TextBox>(desk, "txtPin").Text = "1002";
             Ui.Pump();
-            Assert.Equal(1, grid.CurrentRow.Index);
+            Assert.Equal(0, grid.CurrentRow.Index);
             Assert.Equal(new[] { "60000", "20000", "40000" }, new[] { "txtTotal", "txtDeposit", "txtRemain" }.Select(t => Ui.Get<TextBox>(desk, t).Text));
             Assert.Equal("Room 1002", Ui.Get<DataGridView>(desk, "GridBookingDetail").Rows.Cast<DataGridViewRow>().Single().Cells["RoomName"].Value);
 
@@ -79,6 +81,10 @@ namespace BrariVan.Tests
             Assert.Empty(Ui.Messages);
             Assert.Equal("checkout,checkout", Status(later));
             Assert.Equal(new[] { "checkout" }, Sql.Column($"select Status from TblCheckIn where BookId='{later}'"));
+            Assert.Empty(Pins(grid));
+            Ui.Get<TextBox>(desk, "txtNowPay").Text = "25000";
+            Ui.WithDialogs(() => Ui.Click(desk, "btnCheckout"));
+            Assert.Equal(new[] { "Invalid Amount" }, Ui.Messages);
             Assert.Equal(new[] { $"{HotelId}|60000|20000|54000|6000" },
                 Sql.Column($"select concat(HotelId,'|',TotalAmount,'|',BookAmount,'|',HotelAmount,'|',PriletorAmount) from TblPriletorFeed where BookId='{later}'"));
             main.Close();
@@ -92,7 +98,7 @@ namespace BrariVan.Tests
             Ui.MouseClick(Ui.Get<Button>(main, "btnBooking"), new System.Drawing.Point(5, 5));
             Assert.Empty(Pins(Ui.Get<DataGridView>(Ui.Get<Panel>(main, "pnlContent").Controls.OfType<UCBooking>().Single(), "GridHotelBooking")));
 
-            Booking(HotelId, "book", 1, "2000", 50000, 10000, withRoom: false);
+            string booking = Booking(HotelId, "book", 1, "2000", 50000, 10000, withRoom: false);
             Ui.MouseClick(Ui.Get<Button>(main, "btnBooking"), new System.Drawing.Point(5, 5));
             UCBooking desk = Ui.Get<Panel>(main, "pnlContent").Controls.OfType<UCBooking>().Single();
             var grid = Ui.Get<DataGridView>(desk, "GridHotelBooking");
@@ -101,10 +107,16 @@ namespace BrariVan.Tests
             Ui.MouseClick(grid, new System.Drawing.Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2));
             Assert.Equal(new[] { "50000", "10000", "40000" }, new[] { "txtTotal", "txtDeposit", "txtRemain" }.Select(t => Ui.Get<TextBox>(desk, t).Text));
             Assert.Empty(Ui.Get<DataGridView>(desk, "GridBookingDetail").Rows);
+            Ui.WithDialogs(() => Ui.Click(desk, "btnCheckIn"));
+            Assert.Equal(new[] { "Invalid Amount" }, Ui.Messages);
 
             Ui.MouseClick(Ui.Get<RadioButton>(desk, "rdoCheckIn"), new System.Drawing.Point(5, 5));
             Assert.True(Ui.Get<RadioButton>(desk, "rdoCheckIn").Checked);
             Assert.Empty(Pins(grid));
+            // The booking picked on the other list is not checked out from this empty one.
+            Ui.WithDialogs(() => Ui.Click(desk, "btnCheckout"));
+            Assert.Equal(new[] { "Invalid Amount" }, Ui.Messages);
+            Assert.Equal("book", Status(booking));
             main.Close();
         }
     }

@@ -58,6 +58,7 @@ namespace BrariVan.Tests
                 return bookId;
             }
             string booked = Add(email, "book", "Mine booked");
+            Add(email, "book", "Mine too");
             Add(email, "checkin", "Mine in");
             Add("someone@example.com", "book", "Not mine");
 
@@ -66,17 +67,19 @@ namespace BrariVan.Tests
             List<string> Names() => grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Name"].Value.ToString()).ToList();
             Ui.Get<RadioButton>(frm, "rdoBooking").Checked = true;
             Ui.Pump();
-            Assert.Equal(new[] { "Mine booked" }, Names());
+            Assert.Equal(new[] { "Mine booked", "Mine too" }, Names());
             Ui.Get<RadioButton>(frm, "rdoCheckIn").Checked = true;
             Ui.Pump();
             Assert.Equal(new[] { "Mine in" }, Names());
 
             Ui.Get<RadioButton>(frm, "rdoBooking").Checked = true;
             Ui.Pump();
-            grid.CurrentCell = grid.Rows[0].Cells["Name"];
+            // Sorted by its header, the grid lists the one picked second.
+            grid.Sort(grid.Columns["Name"], System.ComponentModel.ListSortDirection.Descending);
+            grid.CurrentCell = grid.Rows[1].Cells["Name"];
             Ui.WithDialogs(() => Ui.Click(frm, "btnBookCancel"));
             Assert.Equal(new[] { "Booking Cancel Success!" }, Ui.Messages);
-            Assert.Empty(Names());
+            Assert.Equal(new[] { "Mine too" }, Names());
             Assert.Equal(new[] { "cancel", "cancel" }, Sql.Column($"select Status from TblBooking where BookId='{booked}' union all select Status from TblBookingDetail where BookId='{booked}'"));
             Ui.Get<RadioButton>(frm, "rdoCancel").Checked = true;
             Ui.Pump();

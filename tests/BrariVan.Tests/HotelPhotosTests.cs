@@ -12,11 +12,17 @@ namespace BrariVan.Tests
     {
         static IEnumerable<Control> All(Control parent) => parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
 
-        // Chooses the file in Mono's open-file dialog as a user would: its name typed, then Open.
+        // Chooses the file in Mono's open-file dialog as a user would: its name typed, then Open;
+        // with no file, Cancel.
         static void Upload(FrmHotelInfo frm, string file)
         {
-            Ui.WithDialogs(() => Ui.Click(frm, "btnUpload"), dialog =>
+            Ui.WithDialogs(() => { Ui.Click(frm, "btnUpload"); Ui.Pump(1000); }, dialog =>
             {
+                if (file == null)
+                {
+                    All(dialog).OfType<Button>().Single(b => b.Text == "Cancel").PerformClick();
+                    return;
+                }
                 All(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
                 All(dialog).OfType<Button>().Single(b => b.Text == "Open").PerformClick();
             });
@@ -59,6 +65,15 @@ namespace BrariVan.Tests
                 Ui.Click(frm, button);
                 Assert.Equal(expected, count.Text);
             }
+
+            // A cancelled choice, or a file that is no image, sends nothing and keeps the photos.
+            Upload(frm, null);
+            Assert.Empty(Ui.Messages);
+            File.WriteAllText(files[0], "not an image");
+            Upload(frm, files[0]);
+            Assert.Single(Ui.Messages);
+            Assert.Equal("2/2", count.Text);
+            Assert.Equal(2, Sql.Column($"select PicString from TblHotelPhotos where HotelId='{DbController.HotelId}'").Count);
             frm.Close();
             files.ForEach(File.Delete);
         }

@@ -93,8 +93,18 @@ namespace BrariVan.Tests
             // the selected one.
             ClickRow(requests, 0);
             Assert.Equal(0, held.Rows.Count);
+            // With no room open, Choice Room holds nothing.
+            db.GetConnection_OnlineBookingRooms().UpdateOne(a => a.RoomId == RoomIds["103"], Builders<OnlineBookingRooms>.Update.Set(a => a.Status, "checkin"));
+            Ui.WithDialogs(() => Ui.Click(frm, "btnSearchRoom"), form =>
+            {
+                Assert.Empty(Ui.Get<DataGridView>(form, "GridPriletorHotel").Rows);
+                Ui.Click(form, "btnChoiceRoom");
+                form.Close();
+            });
+            Assert.Equal(0, held.Rows.Count);
+            Assert.Equal(0, Stored(first).TakeRoomCount);
             ClickRow(requests, 1);
-            Request("Ko Ko", "booked");
+            var third = Request("Ko Ko", "booked");
             Ui.Pump(3500);
             Assert.Equal(new[] { "Aye Aye", "Mg Mg", "Ko Ko" }, Column(requests, "Guest Name"));
             Assert.Equal(1, requests.CurrentRow.Index);
@@ -107,11 +117,17 @@ namespace BrariVan.Tests
             Assert.Equal("checkout", RoomStatus("101"));
             Assert.Equal("confirm", RoomStatus("102"));
 
+            Ui.Click(frm, "btnBook");
+            Assert.Equal("booked", Stored(second).State);
             Ui.Get<TextBox>(frm, "txtPay").Text = "10000";
             Ui.Click(frm, "btnBook");
             var confirmed = Stored(second);
             Assert.Equal(("confirm", 30000.0, 10000.0, 20000.0), (confirmed.State, confirmed.Total, confirmed.Pay, confirmed.Remain));
             Assert.Equal("booked", Stored(first).State);
+            // The refresh after a request leaves the list, now shorter than the selected row.
+            db.GetConnection_BookedRooms().DeleteOne(a => a._id == third._id);
+            Ui.Pump(3500);
+            Assert.Equal(new[] { "Aye Aye" }, Column(requests, "Guest Name"));
             Ui.Get<RadioButton>(frm, "RdoConfirmRoom").Checked = true;
             Ui.Pump();
             Assert.Equal(new[] { "Mg Mg" }, Column(requests, "Guest Name"));

@@ -111,7 +111,8 @@ namespace BrariVan.Views.UC
         private void GridHotelBooking_CellEnter(object sender, DataGridViewCellEventArgs e)
         {
             GridHotelBooking.CurrentRow.Selected = true;
-            SelectedBookingRow = GridHotelBooking.CurrentRow.Index;
+            // The booking's row in TblBooking, which the grid's own order leaves once it is sorted.
+            SelectedBookingRow = TblBooking.Rows.IndexOf(((DataRowView)GridHotelBooking.CurrentRow.DataBoundItem).Row);
             SelectedBookId = ObjTblBooking[SelectedBookingRow].BookId.ToString();
             ShowBooking();
             ShowBookingDetail();
@@ -177,7 +178,8 @@ namespace BrariVan.Views.UC
         }
         private void btnCheckout_Click(object sender, EventArgs e)
         {
-            if (Controlfun.ConvertToEN(txtRemain.Text) != Controlfun.ConvertToEN(txtNowPay.Text))
+            // An empty remainder means no booking is shown.
+            if (txtRemain.Text == "" || Controlfun.ConvertToEN(txtRemain.Text) != Controlfun.ConvertToEN(txtNowPay.Text))
             {
                 MessageBox.Show("Invalid Amount");
                 return;
@@ -190,6 +192,8 @@ namespace BrariVan.Views.UC
             string insertquery = "INSERT INTO TblPriletorFeed(PriletorFeedId, HotelId, BookId, Date,TotalAmount, BookAmount, HotelAmount, PriletorAmount,State) values ('" + ObjectId.GenerateNewId()+
                 "','"+DbController.HotelId+"','"+SelectedBookId+"','"+Controlfun.DateValue(DateTime.Now)+"','"+SelectedTotalAmount+"','"+SelectedPayAmount+"','"+amrtafeed+"','"+hotelfeed+"','');";
            db.ExecuteMySql(insertquery);
+            clear();
+            LoadBooking();
         }      
         private double RemainAmount(string s1,string s2)
         {
@@ -247,6 +251,11 @@ namespace BrariVan.Views.UC
         }
         private void btnCheckIn_Click(object sender, EventArgs e)
         {
+            if (txtRemain.Text == "" || txtNowPay.Text == "")
+            {
+                MessageBox.Show("Invalid Amount");
+                return;
+            }
             Checkin();            
             LoadBooking();
         }
@@ -254,9 +263,9 @@ namespace BrariVan.Views.UC
         private void txtPin_TextChanged(object sender, EventArgs e)
         {
             int i = 0;
-            foreach (System.Data.DataRow dr in TblBooking.Rows)
+            foreach (DataGridViewRow dr in GridHotelBooking.Rows)
             {
-                if (dr["PinNo"].ToString() == txtPin.Text.Trim())
+                if (dr.Cells["PinNo"].Value.ToString() == txtPin.Text.Trim())
                 {
 
                     GridHotelBooking.Rows[0].Selected = false;

@@ -42,8 +42,8 @@ namespace BrariVan.Views.WinForm
 
 
             TblBooking = db.ReturnDataTable(qry);
-            // Built in the same row order as TblBooking, so a grid row index is also an index into
-            // this list.
+            // Built in the same row order as TblBooking, so a row index of TblBooking is also an
+            // index into this list.
             ObjTblBooking = new List<TblBooking>();
             foreach (DataRow r in TblBooking.Rows)
             {
@@ -128,8 +128,9 @@ namespace BrariVan.Views.WinForm
         private void GridHotelBooking_CellEnter(object sender, DataGridViewCellEventArgs e)
         {
             GridHotelBooking.CurrentRow.Selected = true;
-            SelectedBookingRow = GridHotelBooking.CurrentRow.Index;
-            // Kept for BookCancel. This relies on the grid row order matching ObjTblBooking.
+            // The booking's row in TblBooking, which the grid's own order leaves once it is sorted.
+            SelectedBookingRow = TblBooking.Rows.IndexOf(((DataRowView)GridHotelBooking.CurrentRow.DataBoundItem).Row);
+            // Kept for BookCancel.
             SelectedBookId = ObjTblBooking[SelectedBookingRow].BookId.ToString();
         }
 

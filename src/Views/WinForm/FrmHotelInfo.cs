@@ -37,7 +37,7 @@ namespace BrariVan.Views.WinForm
 
         /// <summary>
         /// Contains no await, so it finishes before returning to the caller; btnUpload_Click reads
-        /// _photostring right after.
+        /// _photostring right after. A cancelled dialog or a file that is no image leaves it as it was.
         /// </summary>
         private async void getpic(PictureBox PicItem)
         {
@@ -81,14 +81,17 @@ namespace BrariVan.Views.WinForm
                 {
 
                     Console.WriteLine(ex);
-                    throw;
+                    MessageBox.Show(ex.Message, "Error");
                 }
             }
 
         }
         private async void btnUpload_Click(object sender, EventArgs e)
         {
+            _photostring = null;
             getpic(PicPlace);
+            if (_photostring == null)
+                return;
             // The new photo's one-based Count continues after the photos already held; with 4 held
             // it gets Count 5.
             if (placeImg.Count > 0)
