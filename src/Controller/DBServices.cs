@@ -41,7 +41,7 @@ namespace BrariVan.Controller
             {
                 ServicePointManager.Expect100Continue = true;
                 ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
-                WebClient client = new WebClient();
+                using WebClient client = new WebClient();
                 var jsondata = client.DownloadData(url);
                 jsondata3 = System.Text.Encoding.UTF8.GetString(jsondata);
                 // get the return string
@@ -50,6 +50,7 @@ namespace BrariVan.Controller
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
+                throw;
             }
             return value;
         }
@@ -62,7 +63,7 @@ namespace BrariVan.Controller
             {
                 ServicePointManager.Expect100Continue = true;
                 ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
-                WebClient client = new WebClient();
+                using WebClient client = new WebClient();
                 var jsondata = client.DownloadData(url);
                 string jsondata3 = System.Text.Encoding.UTF8.GetString(jsondata);
                 // get the return value like datatable and other and store in common class referense
@@ -73,6 +74,7 @@ namespace BrariVan.Controller
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
+                throw;
             }
             return dt;
         }
@@ -85,7 +87,7 @@ namespace BrariVan.Controller
             {
                 ServicePointManager.Expect100Continue = true;
                 ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
-                WebClient client = new WebClient();
+                using WebClient client = new WebClient();
                 var jsondata = client.DownloadData(url);
                 string jsondata3 = System.Text.Encoding.UTF8.GetString(jsondata);
                 // get the return value like datatable and other and store in common class referense
@@ -96,6 +98,7 @@ namespace BrariVan.Controller
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
+                throw;
             }
             return dt;
         }
@@ -231,8 +234,8 @@ namespace BrariVan.Controller
             string jsonData = JsonConvert.SerializeObject(c);
             // Create a StringContent object to set the body of the request
             var content = new StringContent(jsonData, Encoding.UTF8, "application/json");
-            // Send the DELETE request
-            HttpResponseMessage response = await client.DeleteAsync(url);
+            // Send the DELETE request with the object as its body
+            HttpResponseMessage response = await client.SendAsync(new HttpRequestMessage(HttpMethod.Delete, url) { Content = content });
             // Get the response content
             string result = await response.Content.ReadAsStringAsync();
             // Deserialize the JSON response into a C# object

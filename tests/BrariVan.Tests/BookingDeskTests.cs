@@ -61,6 +61,9 @@ namespace BrariVan.Tests
             Assert.Equal("checkin,checkin", Status(later));
             Assert.Equal(new[] { "15000|25000|checkin" }, Sql.Column($"select concat(NowPay,'|',Remain,'|',Status) from TblCheckIn where BookId='{later}'"));
             Assert.Equal(new[] { "1001" }, Pins(grid));
+            Ui.WithDialogs(() => Ui.Click(desk, "btnCheckIn"));
+            Assert.Equal(new[] { "Invalid Amount" }, Ui.Messages);
+            Assert.Equal("book,book", Status(today));
 
             Ui.Get<RadioButton>(desk, "rdoCheckIn").Checked = true;
             Ui.Pump();

@@ -257,6 +257,7 @@ namespace BrariVan.Views.UC
                 return;
             }
             Checkin();            
+            clear();
             LoadBooking();
         }
 

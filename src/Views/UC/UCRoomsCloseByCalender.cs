@@ -242,6 +242,9 @@ namespace BrariVan.Views.UC
 
         private void GridClander_CellEnter(object sender, DataGridViewCellEventArgs e)
         {
+            // Only the current row keeps the highlight.
+            if (CurrentRow < GridClander.Rows.Count)
+                GridClander.Rows[CurrentRow].Cells[1].Style = null;
             CurrentRow = e.RowIndex;
             CurrentCell = e.ColumnIndex;
             ChoiceDay = CurrentCell - 4;
