@@ -81,6 +81,12 @@ namespace BrariVan.Tests
             Assert.Equal(new[] { "Booking Cancel Success!" }, Ui.Messages);
             Assert.Equal(new[] { "Mine too" }, Names());
             Assert.Equal(new[] { "cancel", "cancel" }, Sql.Column($"select Status from TblBooking where BookId='{booked}' union all select Status from TblBookingDetail where BookId='{booked}'"));
+            // The booking picked on the other list is not cancelled from this empty one.
+            grid.CurrentCell = grid.Rows[0].Cells["Name"];
+            Ui.Get<RadioButton>(frm, "rdoCheckout").Checked = true;
+            Ui.Pump();
+            Ui.WithDialogs(() => Ui.Click(frm, "btnBookCancel"));
+            Assert.Empty(Ui.Messages);
             Ui.Get<RadioButton>(frm, "rdoCancel").Checked = true;
             Ui.Pump();
             Assert.Equal(new[] { "Mine booked" }, Names());

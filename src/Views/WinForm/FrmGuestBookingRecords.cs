@@ -71,6 +71,8 @@ namespace BrariVan.Views.WinForm
             }
 
 
+            // A booking picked on the list before is not kept; a row of this list sets it again.
+            SelectedBookId = "";
             GridHotelBooking.DataSource = TblBooking;
             // Only columns 5 to 16 stay visible. The positions come from the column order that
             // select * returns.
@@ -149,6 +151,8 @@ namespace BrariVan.Views.WinForm
 
         private void btnBookCancel_Click(object sender, EventArgs e)
         {
+            if (SelectedBookId == "")
+                return;
             BookCancel();
 
         }
