@@ -266,7 +266,9 @@ namespace BrariVan.Views
 
         private void button1_Click(object sender, EventArgs e)
         {
-            DeleteBookRooms();
+            // Needs a held room of the selected request.
+            if (GridBookRooms.Rows.Count > 0)
+                DeleteBookRooms();
         }
 
         private void GridPriletorHotel_Enter(object sender, EventArgs e)

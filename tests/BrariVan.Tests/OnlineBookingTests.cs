@@ -89,10 +89,13 @@ namespace BrariVan.Tests
             Assert.Equal(0, Stored(first).TakeRoomCount);
             Assert.Equal(new DateTime(2027, 1, 10), db.GetConnection_BookConfirmRooms().Find(a => a.GuestLoginId == second.GuestLoginId).First().startdate.ToLocalTime());
 
-            // The other request holds nothing; the refresh every 3 s shows a new request and keeps
-            // the selected one.
+            // The other request holds nothing, and cancels none of the held rooms picked before; the
+            // refresh every 3 s shows a new request and keeps the selected one.
+            held.CurrentCell = held.Rows[0].Cells["RoomNo"];
             ClickRow(requests, 0);
             Assert.Equal(0, held.Rows.Count);
+            Ui.Click(frm, "btnCancelRoom");
+            Assert.Equal(new[] { "confirm", "confirm" }, new[] { RoomStatus("101"), RoomStatus("102") });
             // With no room open, Choice Room holds nothing.
             db.GetConnection_OnlineBookingRooms().UpdateOne(a => a.RoomId == RoomIds["103"], Builders<OnlineBookingRooms>.Update.Set(a => a.Status, "checkin"));
             Ui.WithDialogs(() => Ui.Click(frm, "btnSearchRoom"), form =>
