@@ -32,13 +32,13 @@ namespace BrariVan.Tests
             Assert.Equal(("5", ""), (Closed(0), Closed(1)));
 
             grid.CurrentCell = grid.Rows[1].Cells[4 + 10];
-            Ui.Get<ToolStripMenuItem>(calendar, "makeAvailableToolStripMenuItem").PerformClick();
+            Ui.Get<ToolStripMenuItem>(calendar, "makeUnavailableToolStripMenuItem").PerformClick();
             Ui.Pump();
             Assert.Equal(new[] { "2027-02-10" }, Sql.Column($"select date_format(CloseDate,'%Y-%m-%d') from TblCloseRooms where RoomId='{twin}'"));
             Assert.Equal(("5", "10"), (Closed(0), Closed(1)));
 
             grid.CurrentCell = grid.Rows[0].Cells[4 + 5];
-            Ui.Get<ToolStripMenuItem>(calendar, "makeUnavailableToolStripMenuItem").PerformClick();
+            Ui.Get<ToolStripMenuItem>(calendar, "makeAvailableToolStripMenuItem").PerformClick();
             Ui.Pump();
             Assert.Empty(Sql.Column($"select Day from TblCloseRooms where RoomId='{single}'"));
             Assert.Equal(("", "10"), (Closed(0), Closed(1)));

@@ -26,8 +26,8 @@ namespace BrariVan.Views.UC
         private Label label1;
         private Label label2;
         private ContextMenuStrip GridControlMenu;
-        private ToolStripMenuItem makeAvailableToolStripMenuItem;
         private ToolStripMenuItem makeUnavailableToolStripMenuItem;
+        private ToolStripMenuItem makeAvailableToolStripMenuItem;
         DbController db = new DbController();
         string RoomId = "";
         private IContainer components = null;
@@ -139,7 +139,7 @@ namespace BrariVan.Views.UC
                     string RId = GridClander.Rows[r].Cells["RoomId"].Value.ToString();
                     for (int c = 5; c < GridClander.Columns.Count; c++)
                     {
-                        if (SetCloseDay(RId, (c - 4).ToString()))
+                        if (IsCloseDay(RId, (c - 4).ToString()))
                         {
                             GridClander.Rows[r].Cells[c].Value = "❌";
                             GridClander.Rows[r].Cells[c].Style.ForeColor = Color.Red;
@@ -169,7 +169,7 @@ namespace BrariVan.Views.UC
                 }
             }
         }
-        bool SetCloseDay(string RId, string day)
+        bool IsCloseDay(string RId, string day)
         {
             bool flag = false;
             foreach (DataRow dr in TblCloseRooms.Rows)
@@ -284,8 +284,8 @@ namespace BrariVan.Views.UC
             DataGridViewCellStyle headerStyle = new DataGridViewCellStyle();
             this.GridClander = new DataGridView();
             this.GridControlMenu = new ContextMenuStrip(this.components);
-            this.makeAvailableToolStripMenuItem = new ToolStripMenuItem();
             this.makeUnavailableToolStripMenuItem = new ToolStripMenuItem();
+            this.makeAvailableToolStripMenuItem = new ToolStripMenuItem();
             this.cboYear = new ComboBox();
             this.cboMonth = new ComboBox();
             this.label1 = new Label();
@@ -324,24 +324,24 @@ namespace BrariVan.Views.UC
             // 
             this.GridControlMenu.ImageScalingSize = new Size(20, 20);
             this.GridControlMenu.Items.AddRange(new ToolStripItem[] {
-            this.makeAvailableToolStripMenuItem,
-            this.makeUnavailableToolStripMenuItem});
+            this.makeUnavailableToolStripMenuItem,
+            this.makeAvailableToolStripMenuItem});
             this.GridControlMenu.Name = "GridControlMenu";
             this.GridControlMenu.Size = new Size(189, 52);
-            // 
-            // makeAvailableToolStripMenuItem
-            // 
-            this.makeAvailableToolStripMenuItem.Name = "makeAvailableToolStripMenuItem";
-            this.makeAvailableToolStripMenuItem.Size = new Size(188, 24);
-            this.makeAvailableToolStripMenuItem.Text = "Make Unvailable";
-            this.makeAvailableToolStripMenuItem.Click += new EventHandler(this.btnClose_Click);
             // 
             // makeUnavailableToolStripMenuItem
             // 
             this.makeUnavailableToolStripMenuItem.Name = "makeUnavailableToolStripMenuItem";
             this.makeUnavailableToolStripMenuItem.Size = new Size(188, 24);
-            this.makeUnavailableToolStripMenuItem.Text = "Make Available";
-            this.makeUnavailableToolStripMenuItem.Click += new EventHandler(this.btnOpen_Click);
+            this.makeUnavailableToolStripMenuItem.Text = "Make Unvailable";
+            this.makeUnavailableToolStripMenuItem.Click += new EventHandler(this.btnClose_Click);
+            // 
+            // makeAvailableToolStripMenuItem
+            // 
+            this.makeAvailableToolStripMenuItem.Name = "makeAvailableToolStripMenuItem";
+            this.makeAvailableToolStripMenuItem.Size = new Size(188, 24);
+            this.makeAvailableToolStripMenuItem.Text = "Make Available";
+            this.makeAvailableToolStripMenuItem.Click += new EventHandler(this.btnOpen_Click);
             // 
             // cboYear
             // 
