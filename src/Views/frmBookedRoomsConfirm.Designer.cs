@@ -44,7 +44,7 @@ namespace BrariVan.Views
             this.btnSearchRoom.TabIndex = 55;
             this.btnSearchRoom.Text = "Search avaliable Rooms";
             this.btnSearchRoom.UseVisualStyleBackColor = true;
-            this.btnSearchRoom.Click += new System.EventHandler(this.btnConfirm_Click);
+            this.btnSearchRoom.Click += new System.EventHandler(this.btnSearchRoom_Click);
             // 
             // GridPriletorHotel
             // 
@@ -70,7 +70,7 @@ namespace BrariVan.Views
             this.btnCancelRoom.TabIndex = 57;
             this.btnCancelRoom.Text = "Cancel booked Room";
             this.btnCancelRoom.UseVisualStyleBackColor = true;
-            this.btnCancelRoom.Click += new System.EventHandler(this.button1_Click);
+            this.btnCancelRoom.Click += new System.EventHandler(this.btnCancelRoom_Click);
             // 
             // RdoNotconfirmRooms
             // 
@@ -82,7 +82,7 @@ namespace BrariVan.Views
             this.RdoNotconfirmRooms.TabStop = true;
             this.RdoNotconfirmRooms.Text = "Not Confirm Rooms";
             this.RdoNotconfirmRooms.UseVisualStyleBackColor = true;
-            this.RdoNotconfirmRooms.CheckedChanged += new System.EventHandler(this.btnNotconfirmRooms_CheckedChanged);
+            this.RdoNotconfirmRooms.CheckedChanged += new System.EventHandler(this.RdoNotconfirmRooms_CheckedChanged);
             // 
             // RdoConfirmRoom
             // 
@@ -94,7 +94,7 @@ namespace BrariVan.Views
             this.RdoConfirmRoom.TabStop = true;
             this.RdoConfirmRoom.Text = "Confirm Rooms";
             this.RdoConfirmRoom.UseVisualStyleBackColor = true;
-            this.RdoConfirmRoom.CheckedChanged += new System.EventHandler(this.btnConfirmRoom_CheckedChanged);
+            this.RdoConfirmRoom.CheckedChanged += new System.EventHandler(this.RdoConfirmRoom_CheckedChanged);
             // 
             // timer1
             // 

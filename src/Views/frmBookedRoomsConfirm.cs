@@ -9,7 +9,6 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using static System.Windows.Forms.VisualStyles.VisualStyleElement.Window;
 
 namespace BrariVan.Views
 {
@@ -70,7 +69,6 @@ namespace BrariVan.Views
                 Total=a.Total
             })).ToList();
             
-            int i = 0;
             TempTable.Rows.Clear();
             foreach (var a in BookedList)
             {
@@ -129,10 +127,9 @@ namespace BrariVan.Views
         /// </summary>
         private void ShowBookedRooms()
         {
-            var bookedroomCollection = db.GetConnection_BookConfirmRooms();
-            var priletorCollection = db.GetConnection();
+            var bookConfirmRoomsCollection = db.GetConnection_BookConfirmRooms();
             var filter = Builders<BookConfirmRooms>.Filter.Eq(a => a.HotelId, DbController.HotelId) & Builders<BookConfirmRooms>.Filter.Eq(a => a.GuestLoginId, ObjectId.Parse(DbController.GuestLoginId));
-            var BookedRoomList = bookedroomCollection.Find(filter).ToList();
+            var BookedRoomList = bookConfirmRoomsCollection.Find(filter).ToList();
             GridBookRooms.DataSource = BookedRoomList;
             for (int i = 0; i < GridBookRooms.Columns.Count; i++)
             {
@@ -182,13 +179,13 @@ namespace BrariVan.Views
         {
             txtTotal.ReadOnly=true;
             CreateDatatables();
-            // Setting Checked raises btnNotconfirmRooms_CheckedChanged, which loads the "booked"
+            // Setting Checked raises RdoNotconfirmRooms_CheckedChanged, which loads the "booked"
             // list. CreateDatatables must therefore run before this line.
             RdoNotconfirmRooms.Checked = true;
             timer1.Start();
         }
 
-        private void btnNotconfirmRooms_CheckedChanged(object sender, EventArgs e)
+        private void RdoNotconfirmRooms_CheckedChanged(object sender, EventArgs e)
         {
             if (RdoNotconfirmRooms.Checked)
             {
@@ -200,7 +197,7 @@ namespace BrariVan.Views
             
         }
 
-        private void btnConfirmRoom_CheckedChanged(object sender, EventArgs e)
+        private void RdoConfirmRoom_CheckedChanged(object sender, EventArgs e)
         {
             if (RdoConfirmRoom.Checked)
             {
@@ -257,14 +254,14 @@ namespace BrariVan.Views
                 loadCustomerbookedRooms("confirm");
             }
         }
-        private void btnConfirm_Click(object sender, EventArgs e)
+        private void btnSearchRoom_Click(object sender, EventArgs e)
         {
             FrmSearchAvaliableRooms frm = new FrmSearchAvaliableRooms();
             frm.ShowDialog();
             ShowBookedRooms();
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnCancelRoom_Click(object sender, EventArgs e)
         {
             // Needs a held room of the selected request.
             if (GridBookRooms.Rows.Count > 0)
