@@ -12,8 +12,8 @@ namespace BrariVan.Views
     {
         IMongoCollection<HotelBooking> HotelBookingCollection;
         IMongoCollection<OnlineBookingRooms> OnlineBookingRoomsCollection;
-        IMongoCollection<BookConfirmRooms> BookedRoomCollection;
-        IMongoCollection<BookedRooms> RoomCollection;
+        IMongoCollection<BookConfirmRooms> BookConfirmRoomsCollection;
+        IMongoCollection<BookedRooms> BookedRoomCollection;
         #region Member Variable
         private DbController db = new DbController();
         private ObjectId HotelId;
@@ -33,11 +33,11 @@ namespace BrariVan.Views
             // Lists only this hotel's rooms that are open for online booking and not yet confirmed
             // or checked in. Booking_On is compared as the string "true", not a boolean.
             var filter = Builders<OnlineBookingRooms>.Filter.Ne(a => a.Status, "checkin") & Builders<OnlineBookingRooms>.Filter.Ne(a => a.Status, "confirm")
-                            & Builders<OnlineBookingRooms>.Filter.Eq(a => a.Booking_On, "true") & Builders<OnlineBookingRooms>.Filter.Eq(a => a.HotelId, HotelId); ;
-            var hotelList = roomCollection.Find(filter).ToList();
-            if (hotelList != null)
+                            & Builders<OnlineBookingRooms>.Filter.Eq(a => a.Booking_On, "true") & Builders<OnlineBookingRooms>.Filter.Eq(a => a.HotelId, HotelId);
+            var roomList = roomCollection.Find(filter).ToList();
+            if (roomList != null)
             {
-                GridPriletorHotel.DataSource = hotelList;
+                GridPriletorHotel.DataSource = roomList;
                 for (int i = 0; i < GridPriletorHotel.Columns.Count; i++)
                 {
                     // Only columns 3 to 8 stay visible. The grid builds its columns from the
@@ -66,10 +66,10 @@ namespace BrariVan.Views
         /// </summary>
         public int GetTakeRoomCount()
         {
-            var ReceiptCollection = db.GetConnection_BookedRooms();
+            var bookedRoomCollection = db.GetConnection_BookedRooms();
             int takeRoom = 0;
             var filter = SelectedRequest;
-            var result = ReceiptCollection.Find(filter).ToList();
+            var result = bookedRoomCollection.Find(filter).ToList();
             BookedRooms bookingRoom = new BookedRooms();
             if (result.Count > 0)
             {
@@ -84,7 +84,7 @@ namespace BrariVan.Views
             // No room has been chosen in the grid.
             if (RId == ObjectId.Empty)
                 return;
-            BookedRoomCollection = db.GetConnection_BookConfirmRooms();
+            BookConfirmRoomsCollection = db.GetConnection_BookConfirmRooms();
             ObjectId objectId = ObjectId.GenerateNewId();
             var book = new BookConfirmRooms
             {
@@ -102,18 +102,18 @@ namespace BrariVan.Views
 
             // The booking is inserted before the room is marked "confirm". Once marked, the room
             // no longer passes the filter in LoadAvaliableRooms.
-            BookedRoomCollection.InsertOne(book);
+            BookConfirmRoomsCollection.InsertOne(book);
 
             OnlineBookingRoomsCollection = db.GetConnection_OnlineBookingRooms();
             var filter = Builders<OnlineBookingRooms>.Filter.Eq(a => a.RoomId, RId);
             var update = Builders<OnlineBookingRooms>.Update.Set(a => a.Status, "confirm");
             OnlineBookingRoomsCollection.UpdateOne(filter, update);
 
-            RoomCollection = db.GetConnection_BookedRooms();
+            BookedRoomCollection = db.GetConnection_BookedRooms();
             var filter2 = SelectedRequest;
             // The counter is read first and then written back one higher in a separate call.
             var update2 = Builders<BookedRooms>.Update.Set(a => a.TakeRoomCount, GetTakeRoomCount() + 1);
-            RoomCollection.UpdateOne(filter2, update2);
+            BookedRoomCollection.UpdateOne(filter2, update2);
             this.Close();
         }
 
