@@ -187,10 +187,10 @@ namespace BrariVan.Views.UC
            
            
             Checkout();
-             double hotelfeed = FeedForPriletor();
-            double amrtafeed = FeedForHotel();
+            double priletorfeed = FeedForPriletor();
+            double hotelfeed = FeedForHotel();
             string insertquery = "INSERT INTO TblPriletorFeed(PriletorFeedId, HotelId, BookId, Date,TotalAmount, BookAmount, HotelAmount, PriletorAmount,State) values ('" + ObjectId.GenerateNewId()+
-                "','"+DbController.HotelId+"','"+SelectedBookId+"','"+Controlfun.DateValue(DateTime.Now)+"','"+SelectedTotalAmount+"','"+SelectedPayAmount+"','"+amrtafeed+"','"+hotelfeed+"','');";
+                "','"+DbController.HotelId+"','"+SelectedBookId+"','"+Controlfun.DateValue(DateTime.Now)+"','"+SelectedTotalAmount+"','"+SelectedPayAmount+"','"+hotelfeed+"','"+priletorfeed+"','');";
            db.ExecuteMySql(insertquery);
             clear();
             LoadBooking();
@@ -211,15 +211,14 @@ namespace BrariVan.Views.UC
         }
         private double FeedForPriletor()
         {
-            string upquery = db.ReturnString("select TotalAmount from TblBooking a where a.HotelId='" + DbController.HotelId + "' and a.BookId='" + SelectedBookId + "'" );
-            var roomamt= Convert.ToDouble(Controlfun.ConvertToEN(upquery));
-            double totalfee = RealPrice(upquery);
+            string totalamount = db.ReturnString("select TotalAmount from TblBooking a where a.HotelId='" + DbController.HotelId + "' and a.BookId='" + SelectedBookId + "'" );
+            double totalfee = RealPrice(totalamount);
             return totalfee;
         }
         private double FeedForHotel()
         {
-            string upquery = db.ReturnString("select TotalAmount from TblBooking a where a.HotelId='" + DbController.HotelId + "' and a.BookId='" + SelectedBookId + "'");
-            double totalfee = RealPriceHotel(upquery);
+            string totalamount = db.ReturnString("select TotalAmount from TblBooking a where a.HotelId='" + DbController.HotelId + "' and a.BookId='" + SelectedBookId + "'");
+            double totalfee = RealPriceHotel(totalamount);
             return totalfee;
         }
 
