@@ -18,7 +18,6 @@ namespace BrariVan
             button.Font = new Font("Pyidaungsu", 8f, FontStyle.Regular, GraphicsUnit.Point);
             button.AutoSize = true;
             button.AutoSizeMode = AutoSizeMode.GrowAndShrink;
-            button.AutoSize = true;
             button.AutoEllipsis = false;
             button.FlatStyle = FlatStyle.Flat;
             button.BackColor = Color.WhiteSmoke;

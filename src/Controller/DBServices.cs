@@ -31,8 +31,6 @@ namespace BrariVan.Controller
         // get method for api
         public string Api_GetString(string part)
         {
-            DataTable dt = new DataTable();        
-            
             string jsondata3 = "";
             //call method which return string
             string value = "";

@@ -7,7 +7,7 @@ namespace BrariVan.Models
     {
         public int Count { get; set; }
         public string Imageid { get; set; }
-        public string Imagesting { get; set; }
+        public string ImageString { get; set; }
         public string Description { get; set; }
         public string PlaceId { get; set; }
     }

@@ -126,7 +126,7 @@ namespace BrariVan.Views.WinForm
                 {
                     Count = count + 1,
                     Imageid = imgID,
-                    Imagesting = _photostring,
+                    ImageString = _photostring,
                     Description = txtImageDescription.Text
                 });
                 InsertPhotos(_photostring, imgID);
@@ -188,7 +188,7 @@ namespace BrariVan.Views.WinForm
                 {
                     Count = count + 1,
                     Imageid = row["Imageid"].ToString(),
-                    Imagesting = row["PicString"].ToString(),
+                    ImageString = row["PicString"].ToString(),
                     Description = row["Description"].ToString()
                 });
                 count++;
@@ -207,16 +207,16 @@ namespace BrariVan.Views.WinForm
             {
                 if (placeImg.Count > 0 && placeImg != null)
                 {
-                    foreach (var Serlectedplace in placeImg)
+                    foreach (var selectedPlace in placeImg)
                     {
 
                         if (Photo_place == -1) Photo_place = 0;
                         count = 0;
                         var item = placeImg.Find(item => item.Count == Photo_place + 1);
 
-                        if (!string.IsNullOrEmpty(item.Imagesting) && item != null)
+                        if (!string.IsNullOrEmpty(item.ImageString) && item != null)
                         {
-                            string picstring = item.Imagesting;
+                            string picstring = item.ImageString;
                             PicPlace.Image = Controlfun.GetImageOnline(picstring);
                         }
                         lblCountImage.Text = (Photo_place + 1).ToString() + "/" + placeImg.Count.ToString();
