@@ -486,7 +486,6 @@ namespace BrariVan.Models
         public Img[] images { get; set; }
 
     }
-    //------------- New Class-----------
     public class PriletorNormal
     {
         public string _id { get; set; }

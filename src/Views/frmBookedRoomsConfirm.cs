@@ -75,7 +75,7 @@ namespace BrariVan.Views
                 // Values are positional and must follow the column order built in
                 // CreateDatatables. The first value is a 1-based running number, so the third
                 // booking gets "No." 3.
-                TempTable.Rows.Add(TempTable.Rows.Count + 1, a.GuestName.ToString(), a.GuestAddress.ToString(), a.GuestPhone.ToString(), a.RoomCount, a._id, a.HotelId,a.GuestLoginId, a.TakeRoomCount, Convert.ToDateTime(a.startdate).ToShortDateString(), Convert.ToDateTime(a.enddate).ToShortDateString(), a.State, a.Total, a.Pay, a.Remain);
+                TempTable.Rows.Add(TempTable.Rows.Count + 1, a.GuestName.ToString(), a.GuestAddress.ToString(), a.GuestPhone.ToString(), a.RoomCount, a._id, a.HotelId,a.GuestLoginId, a.TakeRoomCount, a.startdate.ToShortDateString(), a.enddate.ToShortDateString(), a.State, a.Total, a.Pay, a.Remain);
             }
             
             if (BookedList != null)

@@ -192,11 +192,11 @@ namespace BrariVan.Views.UC
         void LoadMonths()
         {
             cboMonth.Items.Clear();
-            string[] Months = new string[] { @"January", "February", "March", "April", "May", "June","July", "August", "September", "October", "November","December"};
+            string[] Months = new string[] { "January", "February", "March", "April", "May", "June","July", "August", "September", "October", "November","December"};
 
             for (int i = 0; i < 12; i++)
             {
-                cboMonth.Items.Add(Months[i].ToString());
+                cboMonth.Items.Add(Months[i]);
                 cboMonth.SelectedIndex = 0;
             }
 
