@@ -31,6 +31,11 @@ namespace BrariVan.Tests
             string Closed(int row) => string.Join(",", Enumerable.Range(1, 28).Where(d => grid.Rows[row].Cells[4 + d].Value.ToString() == "❌"));
             Assert.Equal(("5", ""), (Closed(0), Closed(1)));
 
+            grid.CurrentCell = grid.Rows[1].Cells[2];
+            Ui.Get<ToolStripMenuItem>(calendar, "makeUnavailableToolStripMenuItem").PerformClick();
+            Ui.Get<ToolStripMenuItem>(calendar, "makeAvailableToolStripMenuItem").PerformClick();
+            Assert.Single(Sql.Column($"select Day from TblCloseRooms where RoomId in ('{single}','{twin}')"));
+
             grid.CurrentCell = grid.Rows[1].Cells[4 + 10];
             Ui.Get<ToolStripMenuItem>(calendar, "makeUnavailableToolStripMenuItem").PerformClick();
             Ui.Pump();

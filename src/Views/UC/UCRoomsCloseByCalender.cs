@@ -222,6 +222,9 @@ namespace BrariVan.Views.UC
         }
         private void btnOpen_Click(object sender, EventArgs e)
         {
+            // The chosen cell is no day of the month.
+            if (ChoiceDay < 1)
+                return;
             OpenRoom();
             LoadCloseRooms();
             loadCalender();
@@ -229,6 +232,9 @@ namespace BrariVan.Views.UC
 
         private void btnClose_Click(object sender, EventArgs e)
         {
+            // The chosen cell is no day of the month.
+            if (ChoiceDay < 1)
+                return;
             int year = Convert.ToInt32(Controlfun.ConvertToEN(cboYear.Text));
             int month = cboMonth.SelectedIndex + 1;
             string dateval = Controlfun.DateValue(year, month, ChoiceDay);
